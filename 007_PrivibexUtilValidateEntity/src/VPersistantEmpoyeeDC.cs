@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Privibex.Service.DataContracts;
+
+namespace Privibex.Util.ValidateEntity
+{
+    /// <summary>
+    /// Typed over the BaseDC contract, so any data contract can be passed in, not only employee
+    /// records.
+    /// </summary>
+    public class VPersistantEmpoyeeDC : IValidator<Privibex.Service.DataContracts.BaseDC>
+    {
+
+        #region IValidator<BaseDC> Members
+
+        /// <summary>
+        /// Derived entirely from BrokenRules, so rules added there also change this result.
+        /// </summary>
+        public bool IsValid(Privibex.Service.DataContracts.BaseDC entity)
+        {
+            return BrokenRules(entity).Count() > 0;
+        }
+
+        public IEnumerable<string> BrokenRules(Privibex.Service.DataContracts.BaseDC entity)
+        {
+            return null;
+        }
+
+        #endregion
+    }
+}
