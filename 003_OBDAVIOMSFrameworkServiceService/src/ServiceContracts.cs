@@ -3,8 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using System.ServiceModel;
-using OBDAVIO.MSFramework.Service.WcfServiceCommon;
-using OBDAVIO.MSFramework.Service.DataContracts;
+using BRASAFEN.GADN.Service.WcfServiceCommon;
+using BRASAFEN.GADN.Service.DataContracts;
 
 namespace OBDAVIO.MSFramework.Service.ServiceContracts
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using OBDAVIO.MSFramework.Service.DataContracts;
+using BRASAFEN.GADN.Service.DataContracts;
 
 namespace OBDAVIO.MSFramework.Util.ValidateEntity
 {

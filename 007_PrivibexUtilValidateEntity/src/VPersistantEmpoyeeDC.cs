@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Privibex.Service.DataContracts;
+using BRASAFEN.GADN.Service.DataContracts;
 
 namespace Privibex.Util.ValidateEntity
 {
@@ -9,7 +9,7 @@ namespace Privibex.Util.ValidateEntity
     /// Typed over the BaseDC contract, so any data contract can be passed in, not only employee
     /// records.
     /// </summary>
-    public class VPersistantEmpoyeeDC : IValidator<Privibex.Service.DataContracts.BaseDC>
+    public class VPersistantEmpoyeeDC : IValidator<BRASAFEN.GADN.Service.DataContracts.BaseDC>
     {
 
         #region IValidator<BaseDC> Members
@@ -17,12 +17,12 @@ namespace Privibex.Util.ValidateEntity
         /// <summary>
         /// Derived entirely from BrokenRules, so rules added there also change this result.
         /// </summary>
-        public bool IsValid(Privibex.Service.DataContracts.BaseDC entity)
+        public bool IsValid(BRASAFEN.GADN.Service.DataContracts.BaseDC entity)
         {
             return BrokenRules(entity).Count() > 0;
         }
 
-        public IEnumerable<string> BrokenRules(Privibex.Service.DataContracts.BaseDC entity)
+        public IEnumerable<string> BrokenRules(BRASAFEN.GADN.Service.DataContracts.BaseDC entity)
         {
             return null;
         }

@@ -18,8 +18,8 @@ namespace Privibex.Service.ServiceContracts
       public static IEnumerable<Type> GetKnownTypes(System.Reflection.ICustomAttributeProvider provider)
       {
          List<Type> list = new List<Type>();
-         list.Add(typeof(DataContracts.EmployeeDC));
-         list.Add(typeof(DataContracts.ClientDC));
+         list.Add(typeof(BRASAFEN.GADN.Service.DataContracts.EmployeeDC));
+         list.Add(typeof(BRASAFEN.GADN.Service.DataContracts.ClientDC));
          return list;
       }
    }

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
-using Privibex.Service.DataContracts;
-using Privibex.Service.WcfServiceCommon;
+using BRASAFEN.GADN.Service.DataContracts;
+using BRASAFEN.GADN.Service.WcfServiceCommon;
 
 
 
