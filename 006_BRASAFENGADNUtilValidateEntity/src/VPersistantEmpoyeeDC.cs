@@ -15,14 +15,13 @@ namespace BRASAFEN.GADN.Util.ValidateEntity
 
         public bool IsValid(BaseDC entity)
         {
-            return (BrokenRules(entity).Count() > 0) ? true : false;
+            return BrokenRules(entity).Count() == 0;
         }
 
         public IEnumerable<string> BrokenRules(BaseDC entity)
         {
-            // Returns null, not an empty sequence, so callers must check for null before
-            // enumerating.
-            return null;
+            // No rules defined, so every entity passes.
+            return Enumerable.Empty<string>();
         }
         #endregion
     }

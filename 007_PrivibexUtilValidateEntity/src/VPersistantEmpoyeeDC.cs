@@ -19,12 +19,12 @@ namespace Privibex.Util.ValidateEntity
         /// </summary>
         public bool IsValid(BRASAFEN.GADN.Service.DataContracts.BaseDC entity)
         {
-            return BrokenRules(entity).Count() > 0;
+            return BrokenRules(entity).Count() == 0;
         }
 
         public IEnumerable<string> BrokenRules(BRASAFEN.GADN.Service.DataContracts.BaseDC entity)
         {
-            return null;
+            return Enumerable.Empty<string>();
         }
 
         #endregion
