@@ -62,6 +62,14 @@ public class PageTests
     }
 
     [Theory, InlineData("p"), InlineData("g"), InlineData("o")]
+    public void CheckBoxAndRadioButtonFollowThePostedChoice(string set)
+    {
+        Assert.Null(Site.Attr(Site.Tag(site.Posted, "input", set + "Check"), "checked"));
+        Assert.Null(Site.Attr(Site.Tag(site.Posted, "input", set + "Radio1"), "checked"));
+        Assert.Equal("checked", Site.Attr(Site.Tag(site.Posted, "input", set + "Radio2"), "checked"));
+    }
+
+    [Theory, InlineData("p"), InlineData("g"), InlineData("o")]
     public void GridTakesItsColoursFromTheSettings(string set)
     {
         string grid = Regex.Match(site.Page, "<table[^>]*id=\"" + set + "Grid\".*?</table>", RegexOptions.Singleline).Value;

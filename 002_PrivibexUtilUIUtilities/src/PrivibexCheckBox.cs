@@ -33,6 +33,7 @@ namespace Privibex.Util.UIUtilities
         /// <param name="e"></param>
         protected override void OnPreRender(EventArgs e)
         {
+            base.OnPreRender(e);
             //add javascript validated for control once
             if (!Page.ClientScript.IsClientScriptBlockRegistered("ValidateDropdown"))
                 Page.ClientScript.RegisterClientScriptBlock(typeof(System.Web.UI.Page), "Setting_Dirty", "function Setting_Dirty(ct1)" +

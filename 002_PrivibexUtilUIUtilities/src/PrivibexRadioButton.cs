@@ -19,6 +19,7 @@ namespace Privibex.Util.UIUtilities
         }
         protected override void OnPreRender(EventArgs e)
         {            //add javascript validated for control once
+            base.OnPreRender(e);
             // Registration uses the shared key "Setting_Dirty" with type Page, so a function
             // already registered by another control on the page is not written twice.
             if (!Page.ClientScript.IsClientScriptBlockRegistered("ValidateDropdown"))

@@ -24,6 +24,7 @@ namespace BRASAFEN.GADN.Util.UIUtilities
 
         protected override void OnPreRender(EventArgs e) 
         {
+            base.OnPreRender(e);
              
             if (!Page.ClientScript.IsClientScriptBlockRegistered("ValidateDropdown")) 
             {

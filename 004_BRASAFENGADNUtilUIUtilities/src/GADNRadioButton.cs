@@ -21,6 +21,7 @@ namespace BRASAFEN.GADN.Util.UIUtilities
 
         protected override void OnPreRender(EventArgs e) 
         {
+            base.OnPreRender(e);
              
             if (!Page.ClientScript.IsClientScriptBlockRegistered("ValidateDropdown")) 
             {
