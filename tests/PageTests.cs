@@ -112,4 +112,14 @@ public class PageTests
         Assert.Equal(items, Regex.Matches(menu.Groups[1].Value, "<a href=\"([^\"]*)\">([^<]*)</a>").Cast<Match>()
             .Select(link => link.Groups[1].Value + " " + link.Groups[2].Value));
     }
+
+    [Theory, InlineData("p"), InlineData("g"), InlineData("o")]
+    public void MenuLinksItsStylesheetAndScriptByUrl(string set)
+    {
+        string section = Site.Section(site.Page, set);
+        string css = Site.Attr(Regex.Match(section, "<link [^>]*>").Value, "href");
+        string js = Site.Attr(Regex.Match(section, "<script [^>]*>").Value, "src");
+        Assert.Equal(File.ReadAllText(Path.Combine(site.Root, "example", "menu.css")), site.Get(css.TrimStart('/')));
+        Assert.Equal(File.ReadAllText(Path.Combine(site.Root, "example", "menu.js")), site.Get(js.TrimStart('/')));
+    }
 }

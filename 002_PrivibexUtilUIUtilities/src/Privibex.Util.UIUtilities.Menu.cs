@@ -141,10 +141,11 @@ namespace Privibex.Util.UIUtilities
             //get the complete path of all the files
             string xmlpath = HttpContext.Current.Server.MapPath(XmlFileName);
             // MapPath turns each virtual name into a physical server path, for example "menu.xsl"
-            // into a full path under the application directory.
+            // into a full path under the application directory; the script and stylesheet that the
+            // browser loads are resolved to client URLs.
             string xslpath = HttpContext.Current.Server.MapPath(XslFileName);
-            string jspath = HttpContext.Current.Server.MapPath(ScriptName);
-            string stylepath = HttpContext.Current.Server.MapPath(StylesheetName);
+            string jspath = ResolveUrl(ScriptName);
+            string stylepath = ResolveUrl(StylesheetName);
 
             //link all the stylesheets
             string mktextml = "<link rel=\"stylesheet\" type=\"text/css\" href=\"" + stylepath + "\">";

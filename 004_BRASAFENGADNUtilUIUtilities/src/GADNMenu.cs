@@ -116,12 +116,12 @@ namespace BRASAFEN.GADN.Util.UIUtilities
 			if(StylesheetName.Length<5)
 				StylesheetName="menu.css";
 
-			// Paths are resolved relative to the current request. The output holds these server
-			// file paths, not URLs.
+			// Paths are resolved relative to the current request: the XML and XSL files to server
+			// file paths, the script and stylesheet to URLs.
 			string xmlfile = HttpContext.Current.Server.MapPath(XmlFileName);
 			string xslfile = HttpContext.Current.Server.MapPath(XslFileName);
-			string scriptfile = HttpContext.Current.Server.MapPath(ScriptName);
-			string stylesheetfile = HttpContext.Current.Server.MapPath(StylesheetName);
+			string scriptfile = ResolveUrl(ScriptName);
+			string stylesheetfile = ResolveUrl(StylesheetName);
 
 			string newtext = "";
 			newtext="<link rel=\"stylesheet\" type=\"text/css\" href=\"" +stylesheetfile +  "\">";
