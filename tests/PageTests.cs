@@ -102,6 +102,14 @@ public class PageTests
     }
 
     [Theory, InlineData("p"), InlineData("g"), InlineData("o")]
+    public void LinkButtonSwapsItsOwnBackgroundOnHover(string set)
+    {
+        string link = Site.Tag(site.Page, "a", set + "Link");
+        Assert.Equal("this.style.backgroundImage = 'url(over.png)';", Site.Attr(link, "onmouseover"));
+        Assert.Equal("this.style.backgroundImage = 'url(out.png)';", Site.Attr(link, "onmouseout"));
+    }
+
+    [Theory, InlineData("p"), InlineData("g"), InlineData("o")]
     public void MenuTransformsItsItemsAfterItsStylesheetAndScript(string set)
     {
         Match menu = Regex.Match(Site.Section(site.Page, set),

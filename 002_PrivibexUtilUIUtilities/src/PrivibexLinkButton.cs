@@ -246,12 +246,12 @@ namespace Privibex.Util.UIUtilities
             // The inner button is built in OnInit from property values, so properties must already
             // be set by markup at this point; later changes in code are not copied over.
             _linkButton = new LinkButton();
-            // The inner button takes the outer ID, and the mouse-over script finds the element by
-            // that ID.
+            // The inner button takes the outer ID; the mouse-over script sets the background of
+            // the element that raised the event.
             _linkButton.ID = this.ID;
             _linkButton.Attributes.Add("style", button_style);
-            _linkButton.Attributes.Add("onmouseover", "document.getElementById('" + _linkButton.ID + "').style.backgroundImage = " + "'url(" + MouseOverImage + ")';");
-            _linkButton.Attributes.Add("onmouseout", "document.getElementById('" + _linkButton.ID + "').style.backgroundImage = " + "'url(" + MouseOutImage + ")';");
+            _linkButton.Attributes.Add("onmouseover", "this.style.backgroundImage = " + "'url(" + MouseOverImage + ")';");
+            _linkButton.Attributes.Add("onmouseout", "this.style.backgroundImage = " + "'url(" + MouseOutImage + ")';");
             _linkButton.Attributes.Add("onclick", window_open);
 
             // For _self, PostBackUrl is also set, so a click both runs window.open and posts to

@@ -240,10 +240,9 @@ namespace BRASAFEN.GADN.Util.UIUtilities
 			_linkButton = new LinkButton() ; 
 			_linkButton.ID = ID ; 
 			_linkButton.Attributes.Add("style" ,  Style)  ; 
-			// The hover scripts look the element up by ID, so they depend on the rendered id
-			// matching this ID.
-			_linkButton.Attributes.Add("onmouseover" , "document.getElementById('" + _linkButton.ID + "').style.backgroundImage = 'url(" + MouseOverImage + ")';") ; 
-			_linkButton.Attributes.Add("onmouseout" , "document.getElementById('" + _linkButton.ID  + "').style.backgroundImage = 'url(" + MouseOutImage + ")';") ; 
+			// The hover scripts set the background of the element that raised the event.
+			_linkButton.Attributes.Add("onmouseover" , "this.style.backgroundImage = 'url(" + MouseOverImage + ")';") ; 
+			_linkButton.Attributes.Add("onmouseout" , "this.style.backgroundImage = 'url(" + MouseOutImage + ")';") ; 
 			_linkButton.Attributes.Add("onclick" , sWindowEvent); 
 
 			// With the _self target the link also posts back to NavigateUrl. With _blank, only the

@@ -247,12 +247,12 @@ namespace OBDAVIO.MSFramework.Util.UIUtilities
 			
 			
 			_linkButton  = new LinkButton();
-			// The child takes the outer control's ID, and the mouse handlers look the element up
-			// by that ID.
+			// The child takes the outer control's ID; the mouse handlers set the background of
+			// the element that raised the event.
 			_linkButton.ID = this.ID;
 			_linkButton.Attributes.Add("style", str);
-			_linkButton.Attributes.Add("onmouseover","document.getElementById('" + _linkButton.ID + "').style.backgroundImage = 'url(" + MouseOverImage + ")';");
-			_linkButton.Attributes.Add("onmouseout","document.getElementById('" + _linkButton.ID + "').style.backgroundImage = 'url(" + MouseOutImage + ")';");  
+			_linkButton.Attributes.Add("onmouseover","this.style.backgroundImage = 'url(" + MouseOverImage + ")';");
+			_linkButton.Attributes.Add("onmouseout","this.style.backgroundImage = 'url(" + MouseOutImage + ")';");  
 			_linkButton.Attributes.Add("onclick", newWindow);
 			
 			// A same-window target posts back to NavigateUrl, while a new-window target only opens
