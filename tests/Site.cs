@@ -19,12 +19,14 @@ public class Site : IDisposable
 {
     public readonly string Root, Url, Page, Posted;
     readonly Process serve;
+    readonly XDocument config;
 
     public Site()
     {
         Root = AppDomain.CurrentDomain.BaseDirectory;
         while (!File.Exists(Path.Combine(Root, "example", "serve")))
             Root = Path.GetDirectoryName(Root.TrimEnd('/'));
+        config = XDocument.Load(Path.Combine(Root, "example", "web.config"));
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
         int port = ((IPEndPoint)listener.LocalEndpoint).Port;
@@ -66,7 +68,7 @@ public class Site : IDisposable
 
     public string Setting(string key)
     {
-        return XDocument.Load(Path.Combine(Root, "example", "web.config")).Descendants("add")
+        return config.Descendants("add")
             .Single(add => (string)add.Attribute("key") == key).Attribute("value").Value;
     }
 
