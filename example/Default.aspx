@@ -2,6 +2,7 @@
 <%@ Register TagPrefix="p" Namespace="Privibex.Util.UIUtilities" Assembly="Library" %>
 <%@ Register TagPrefix="g" Namespace="BRASAFEN.GADN.Util.UIUtilities" Assembly="Library" %>
 <%@ Register TagPrefix="o" Namespace="OBDAVIO.MSFramework.Util.UIUtilities" Assembly="Library" %>
+<%@ Register TagPrefix="x" TagName="Nested" Src="Nested.ascx" %>
 <script runat="server">
     // The grids turn AutoGenerateColumns off in their OnLoad, so they are bound after it.
     void Page_PreRender(object sender, EventArgs e)
@@ -75,6 +76,9 @@
      MouseOverImage="over.png" MouseOutImage="out.png" />
    <o:TCSMSFrameworkLinkButton ID="oSelf" runat="server" Text="Reload" NavigateUrl="Default.aspx"
      MouseOverImage="over.png" MouseOutImage="out.png" /></p>
+
+<h2 id="nested">Inside a user control</h2>
+<x:Nested ID="nested" runat="server" />
 
 <p><asp:Button ID="Post" runat="server" Text="Post" /></p>
 </form>

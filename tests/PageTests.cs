@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using Xunit;
@@ -26,12 +27,33 @@ public class PageTests
         Assert.Equal("return false", Site.Attr(text, "onpaste"));
         Assert.Equal("Setting_Dirty('" + set + "Text')", Site.Attr(text, "onChange"));
         Assert.Null(Site.Attr(text, "OnBlur"));
-        Assert.Equal("ValidateText('" + set + "Mandatory')", Site.Attr(Site.Tag(site.Page, "input", set + "Mandatory"), "OnBlur"));
+        string mandatory = Site.Tag(site.Page, "input", set + "Mandatory");
+        Assert.Equal("ValidateText('" + set + "Mandatory')", Site.Attr(mandatory, "OnBlur"));
+        Assert.Equal("", Site.Attr(mandatory, "value") ?? "");
         Assert.Empty(Site.Tag(site.Page, "input", set + "ReadOnly"));
         Assert.Contains("Read only: fixed</p>", Site.Section(site.Page, set));
         foreach (string script in new[] { "function ValidateText(", "function Setting_Dirty(", "function isNumberKey(" })
             Assert.Single(Regex.Matches(site.Page, Regex.Escape(script)).Cast<Match>());
         Assert.Equal("xy", Site.Attr(Site.Tag(site.Posted, "input", set + "Text"), "value"));
+    }
+
+    [Theory, InlineData("p"), InlineData("g"), InlineData("o")]
+    public void ControlsInAUserControlNameTheirOwnElementInTheirScripts(string set)
+    {
+        string[] tags = Regex.Matches(site.Page, "<(input|select)\\b[^>]*\\bid=\"nested_" + set + "[^>]*>").Cast<Match>()
+            .Select(tag => WebUtility.HtmlDecode(tag.Value)).ToArray();
+        Assert.Equal(4, tags.Length);
+        var calls = tags.SelectMany(tag => Regex.Matches(tag, "(?:Setting_Dirty|ValidateText)\\('([^']*)'\\)").Cast<Match>()
+            .Select(call => new { id = Site.Attr(tag, "id"), argument = call.Groups[1].Value })).ToArray();
+        Assert.Equal(5, calls.Length);
+        Assert.All(calls, call => Assert.Equal(call.id, call.argument));
+    }
+
+    [Theory, InlineData("p"), InlineData("g"), InlineData("o")]
+    public void TextBoxAndDropDownRaiseTheirPreRenderEvent(string set)
+    {
+        Assert.Equal("Required", Site.Attr(Site.Tag(site.Page, "input", "nested_" + set + "Text"), "title"));
+        Assert.Equal("Required", Site.Attr(Site.Tag(site.Page, "select", "nested_" + set + "Colour"), "title"));
     }
 
     static string[] Options(string html, string id)
@@ -91,8 +113,9 @@ public class PageTests
     [Theory, InlineData("p"), InlineData("g"), InlineData("o")]
     public void LinkButtonShowsItsImageAndOpensItsUrl(string set)
     {
-        string link = Site.Tag(site.Page, "a", set + "Link"), self = Site.Tag(site.Page, "a", set + "Self");
-        Assert.Matches("<a\\b[^>]*id=\"" + set + "Link\"[^>]*>Open</a>", site.Page);
+        string link = Site.Tag(site.Page, "a", set + "Link_" + set + "Link"), self = Site.Tag(site.Page, "a", set + "Self_" + set + "Self");
+        Assert.Matches("<span id=\"" + set + "Link\"><a\\b[^>]*id=\"" + set + "Link_" + set + "Link\"[^>]*>Open</a>", site.Page);
+        Assert.Single(Regex.Matches(site.Page, "id=\"" + set + "Link\"").Cast<Match>());
         Assert.Contains("height:20px;width:100px;", Site.Attr(link, "style"));
         Assert.Contains("background-image:url('out.png');", Site.Attr(link, "style"));
         Assert.Equal("window.open('Default.aspx', '_blank')", Site.Attr(link, "onclick"));
@@ -104,7 +127,7 @@ public class PageTests
     [Theory, InlineData("p"), InlineData("g"), InlineData("o")]
     public void LinkButtonSwapsItsOwnBackgroundOnHover(string set)
     {
-        string link = Site.Tag(site.Page, "a", set + "Link");
+        string link = Site.Tag(site.Page, "a", set + "Link_" + set + "Link");
         Assert.Equal("this.style.backgroundImage = 'url(over.png)';", Site.Attr(link, "onmouseover"));
         Assert.Equal("this.style.backgroundImage = 'url(out.png)';", Site.Attr(link, "onmouseout"));
     }

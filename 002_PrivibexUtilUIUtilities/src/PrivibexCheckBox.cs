@@ -47,7 +47,7 @@ namespace Privibex.Util.UIUtilities
         {
                 //  Adding to javascript validation function when the 
                 //  control is been added to the page
-          this.Attributes.Add("onclick", "Setting_Dirty('" + this.ID + "')");
+          this.Attributes.Add("onclick", "Setting_Dirty('" + this.ClientID + "')");
             //UI part of the control
             base.Render(writer);
          

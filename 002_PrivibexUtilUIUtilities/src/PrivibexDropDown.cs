@@ -78,6 +78,7 @@ namespace Privibex.Util.UIUtilities
         /// <param name="e"></param>
         protected override void OnPreRender(EventArgs e)
         {
+            base.OnPreRender(e);
             //add javascript validated for control once
             if (!Page.ClientScript.IsClientScriptBlockRegistered("ValidateDropdown"))
                 Page.ClientScript.RegisterClientScriptBlock(typeof(System.Web.UI.Page), "Setting_Dirty", "function Setting_Dirty(ct1)" +
@@ -91,7 +92,7 @@ namespace Privibex.Util.UIUtilities
         {
             //  Adding to javascript validation function when the 
             //  control is been added to the page
-            this.Attributes.Add("onChange", "Setting_Dirty('" + this.ID + "')");
+            this.Attributes.Add("onChange", "Setting_Dirty('" + this.ClientID + "')");
             //UI part of the control
             base.Render(writer);
         }

@@ -10,7 +10,7 @@ namespace Privibex.Util.UIUtilities
     /// <summary>This control returns a mouse over button with a post back.</summary>
     [DefaultProperty("Text")]
     [ToolboxData("<{0}:PrivibexLinkButton runat=server></{0}:PrivibexLinkButton>")]
-    public class PrivibexLinkButton : WebControl
+    public class PrivibexLinkButton : WebControl, INamingContainer
     {
         //************PRIVATE FIELDS**************
         private Unit _Width = 100;
@@ -246,8 +246,8 @@ namespace Privibex.Util.UIUtilities
             // The inner button is built in OnInit from property values, so properties must already
             // be set by markup at this point; later changes in code are not copied over.
             _linkButton = new LinkButton();
-            // The inner button takes the outer ID; the mouse-over script sets the background of
-            // the element that raised the event.
+            // The inner button takes the outer ID inside this control's naming container; the
+            // mouse-over script sets the background of the element that raised the event.
             _linkButton.ID = this.ID;
             _linkButton.Attributes.Add("style", button_style);
             _linkButton.Attributes.Add("onmouseover", "this.style.backgroundImage = " + "'url(" + MouseOverImage + ")';");

@@ -29,9 +29,8 @@ namespace Privibex.Util.UIUtilities
         //  Render the UI of the control
         protected override void Render(HtmlTextWriter writer)
         {
-            // The client lookup uses this.ID, which matches the rendered id only outside naming
-            // containers.
-            this.Attributes.Add("onClick", "Setting_Dirty('" + this.ID + "')");
+            // The client lookup uses the rendered id, ClientID.
+            this.Attributes.Add("onClick", "Setting_Dirty('" + this.ClientID + "')");
             base.Render(writer);
 
         }

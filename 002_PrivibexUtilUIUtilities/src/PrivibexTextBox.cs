@@ -9,8 +9,7 @@ namespace Privibex.Util.UIUtilities
     /// <summary>
     /// Displays a text box control that allows users to enter text.
     /// This control inherits the system text box control
-    /// If the Text property is not user set then it displays the 
-    /// control id in brackets
+    /// If the Text property is not user set then it is empty
     /// </summary>
     [DefaultProperty("Text"),
     ToolboxData("<{0}:PrivibexTextBox runat=server></{0}:PrivibexTextBox>")]
@@ -22,7 +21,7 @@ namespace Privibex.Util.UIUtilities
 
         #region "Text Property"
         /// <summary>
-        /// Gets or sets the text; returns the control id in brackets when not set
+        /// Gets or sets the text; returns an empty string when not set
         /// </summary>
         [Category("Behavior"),
          Localizable(true),
@@ -32,9 +31,7 @@ namespace Privibex.Util.UIUtilities
             get
             {
                 string spText = (string)ViewState["Text"];
-                // With no stored text, the getter returns the ID in brackets, so an empty box with
-                // ID "txtName" shows "[txtName]".
-                return ((null == spText) ? ("[" + this.ID + "]") : spText);
+                return ((null == spText) ? string.Empty : spText);
             }
             set
             {
@@ -128,6 +125,7 @@ namespace Privibex.Util.UIUtilities
         /// </summary>
         protected override void OnPreRender(EventArgs e)
         {
+            base.OnPreRender(e);
             //send js function validateText once for all control
             if (!Page.ClientScript.IsClientScriptBlockRegistered("ValidateControl"))
                 Page.ClientScript.RegisterClientScriptBlock(typeof(System.Web.UI.Page), "ValidateControl",
@@ -175,7 +173,7 @@ namespace Privibex.Util.UIUtilities
                 {
                     // The blur check is attached only for mandatory fields, and it alerts when the
                     // value is empty.
-                    this.Attributes.Add("OnBlur", "ValidateText('" + this.ID + "')");
+                    this.Attributes.Add("OnBlur", "ValidateText('" + this.ClientID + "')");
                 }
                 // The keypress filter uses the same character ranges as checkValidText, so typed
                 // input and rendered text follow one rule.
@@ -190,7 +188,7 @@ namespace Privibex.Util.UIUtilities
                 //Added code for using the folowing js function to catch event if the textbox value has been changed
                 //used extra key for handling cut , copy and paste functions and special chacaters check in case 
                 //of editable textbox
-                this.Attributes.Add("onChange", "Setting_Dirty('" + this.ID + "')");
+                this.Attributes.Add("onChange", "Setting_Dirty('" + this.ClientID + "')");
 
                 //UI part of the control
                 base.Render(writer);
@@ -219,8 +217,7 @@ namespace Privibex.Util.UIUtilities
             // The text is filtered by character code: codes 34–42 are kept, 43 ('+') is dropped,
             // 44–59 are kept, and 60–62 ('<', '=', '>') are dropped. The range 63–95 is kept
             // except 96 ('`'), 97–125 are kept, and 32, 8 and 13 are kept. Everything else is
-            // dropped, for example "a<b>" becomes "ab". The getter returns "[ID]" when no text is
-            // set, so that placeholder is what gets filtered and written back.
+            // dropped, for example "a<b>" becomes "ab".
             string tempText = Text;
             string teststring = string.Empty;
             int ch = 0;

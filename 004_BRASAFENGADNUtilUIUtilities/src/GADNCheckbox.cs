@@ -37,8 +37,8 @@ namespace BRASAFEN.GADN.Util.UIUtilities
         }
         protected override void Render(HtmlTextWriter writer)
         {
-            // The element is found by this ID, so the rendered id must match it.
-            Attributes.Add("onclick", "Setting_Dirty('" + this.ID + "')");
+            // The element is found by its rendered id, ClientID.
+            Attributes.Add("onclick", "Setting_Dirty('" + this.ClientID + "')");
             base.Render(writer);
            
         }

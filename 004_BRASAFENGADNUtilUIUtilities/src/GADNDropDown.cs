@@ -59,6 +59,7 @@ namespace BRASAFEN.GADN.Util.UIUtilities
 
         protected override void OnPreRender(EventArgs e) 
         {
+            base.OnPreRender(e);
              
             if (!Page.ClientScript.IsClientScriptBlockRegistered("ValidateDropdown")) 
             {
@@ -71,9 +72,8 @@ namespace BRASAFEN.GADN.Util.UIUtilities
         }
         protected override void Render(HtmlTextWriter writer)
         {
-            // The script looks the element up by the ID passed here, so the rendered element id
-            // must equal this ID.
-            Attributes.Add("onChange", "Setting_Dirty('" + this.ID + "')");
+            // The script looks the element up by the ID passed here, its rendered id ClientID.
+            Attributes.Add("onChange", "Setting_Dirty('" + this.ClientID + "')");
             base.Render(writer);
            
         }

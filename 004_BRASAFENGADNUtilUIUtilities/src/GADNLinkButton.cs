@@ -17,7 +17,7 @@ namespace BRASAFEN.GADN.Util.UIUtilities
 	/// </summary>
 	[DefaultProperty("Text"), 
 	ToolboxData("<{0}:GADNLinkButton runat=server></{0}:GADNLinkButton>")]	
-	public class GADNLinkButton : System.Web.UI.WebControls.WebControl
+	public class GADNLinkButton : System.Web.UI.WebControls.WebControl, INamingContainer
 	{
 
 		private Unit _Width = 100 ;

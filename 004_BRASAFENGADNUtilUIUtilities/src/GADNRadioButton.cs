@@ -34,8 +34,8 @@ namespace BRASAFEN.GADN.Util.UIUtilities
         }
         protected override void Render(HtmlTextWriter writer)
         {
-            // The handler refers to the element by ID, so the rendered id must match this ID.
-            Attributes.Add("onClick", "Setting_Dirty('" + this.ID + "')");
+            // The handler refers to the element by its rendered id, ClientID.
+            Attributes.Add("onClick", "Setting_Dirty('" + this.ClientID + "')");
             base.Render(writer);
            
         }

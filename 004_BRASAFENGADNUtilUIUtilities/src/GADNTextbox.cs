@@ -36,9 +36,8 @@ namespace BRASAFEN.GADN.Util.UIUtilities
 			get
 			{
 				string s = (string)ViewState["Text"];
-				// When unset, Text is the ID in brackets. That placeholder passes through the
-				// character filter like any other text.
-				return ((s == null) ? "[" + this.ID + "]" : s);
+				// When unset, Text is empty.
+				return ((s == null) ? String.Empty : s);
 			}
 
 			set
@@ -97,6 +96,7 @@ namespace BRASAFEN.GADN.Util.UIUtilities
 
 		protected override void OnPreRender(EventArgs e) 
 		{
+            base.OnPreRender(e);
             // Registered once per page, so many text boxes share one function.
             if (!Page.ClientScript.IsClientScriptBlockRegistered("ValidateControl")) 
 			{			
@@ -143,7 +143,7 @@ namespace BRASAFEN.GADN.Util.UIUtilities
             {
                 if (Mandatory == true)
                 {
-                    Attributes.Add("OnBlur", "ValidateText('" + this.ID + "')");
+                    Attributes.Add("OnBlur", "ValidateText('" + this.ClientID + "')");
                    
                 }
 
@@ -152,9 +152,9 @@ namespace BRASAFEN.GADN.Util.UIUtilities
                 Attributes.Add("oncopy", "return false");
                 Attributes.Add("onpaste", "return false");
 
-                // Added at render time. The handler looks the element up by ID, so the rendered id
-                // must match.
-                Attributes.Add("onChange", "Setting_Dirty('" + this.ID + "')");
+                // Added at render time. The handler looks the element up by its rendered id,
+                // ClientID.
+                Attributes.Add("onChange", "Setting_Dirty('" + this.ClientID + "')");
                
                 base.Render(writer);
             }

@@ -44,8 +44,8 @@ namespace OBDAVIO.MSFramework.Util.UIUtilities
 		
 		protected override void Render (HtmlTextWriter writer)
 		{
-			// The element is found by the server ID, so the rendered client id must match it.
-			this.Attributes.Add("onclick","Setting_Dirty('" + this.ID + "')");	
+			// The element is found by its rendered client id.
+			this.Attributes.Add("onclick","Setting_Dirty('" + this.ClientID + "')");	
 			base.Render (writer);
 		}
 	}

@@ -71,10 +71,11 @@ namespace OBDAVIO.MSFramework.Util.UIUtilities
 			writer.AddAttribute ("_Dirty","false");
 		}		
 		/// <summary>
-		/// OnPreRender does not call the base method here.
+		/// OnPreRender calls the base method, then registers the script.
 		/// </summary>
 		protected override void OnPreRender (EventArgs e)
 		{
+			base.OnPreRender (e);
 			if(!this.Page.ClientScript.IsClientScriptBlockRegistered("ValidateDropdown"))
 				this.Page.ClientScript.RegisterClientScriptBlock(typeof(System.Web.UI.Page), "Setting_Dirty","function Setting_Dirty(ct1){document.getElementById(ct1).setAttribute(\"_Dirty\",\"true\");}",true);
 		}
@@ -84,7 +85,7 @@ namespace OBDAVIO.MSFramework.Util.UIUtilities
 		
 			// The drop-down uses onChange, unlike the click handlers of the check box and radio
 			// button.
-			this.Attributes.Add("onChange","Setting_Dirty('" + this.ID + "')");	
+			this.Attributes.Add("onChange","Setting_Dirty('" + this.ClientID + "')");	
 			base.Render (writer);
 		}
 	}

@@ -14,7 +14,7 @@ namespace OBDAVIO.MSFramework.Util.UIUtilities
 	DefaultProperty("Text"),
 	ToolboxData("<{0}:TCSMSFrameworkLinkButton runat=server></{0}:TCSMSFrameworkLinkButton>")
 	]
-	public class TCSMSFrameworkLinkButton : WebControl{
+	public class TCSMSFrameworkLinkButton : WebControl, INamingContainer{
 		private Unit _Width = (Unit) 100;
 		private Unit _Height = (Unit) 20;
 		private Color _ForeColor = Color.Black;
@@ -247,8 +247,8 @@ namespace OBDAVIO.MSFramework.Util.UIUtilities
 			
 			
 			_linkButton  = new LinkButton();
-			// The child takes the outer control's ID; the mouse handlers set the background of
-			// the element that raised the event.
+			// The child takes the outer control's ID inside its naming container; the mouse
+			// handlers set the background of the element that raised the event.
 			_linkButton.ID = this.ID;
 			_linkButton.Attributes.Add("style", str);
 			_linkButton.Attributes.Add("onmouseover","this.style.backgroundImage = 'url(" + MouseOverImage + ")';");

@@ -46,9 +46,9 @@ namespace OBDAVIO.MSFramework.Util.UIUtilities
 		
 		protected override void Render (HtmlTextWriter writer)
 		{
-			// The client id passed to the script is the server ID, so getElementById finds the
-			// element only when the rendered id matches ID.
-			this.Attributes.Add("onClick","Setting_Dirty('" + this.ID + "')");	
+			// The id passed to the script is the rendered client id, so getElementById finds the
+			// element.
+			this.Attributes.Add("onClick","Setting_Dirty('" + this.ClientID + "')");	
 			base.Render (writer);
 		}
 	}

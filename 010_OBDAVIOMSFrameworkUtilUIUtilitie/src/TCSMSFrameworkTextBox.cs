@@ -28,12 +28,12 @@ namespace OBDAVIO.MSFramework.Util.UIUtilities
 		]
 		public string Text
 		{
-			// This hides TextBox.Text and stores its own ViewState entry. It returns "[ID]" when
-			// no text is stored.
+			// This hides TextBox.Text and stores its own ViewState entry. It returns "" when no
+			// text is stored.
 			get
 			{
 				String s = (String)ViewState["Text"];
-				return((s == null)?"["+ID+"]":s);
+				return((s == null)?String.Empty:s);
 			}
 
 			set
@@ -110,6 +110,7 @@ namespace OBDAVIO.MSFramework.Util.UIUtilities
 		/// <param name="e">Enevnt Args</param>
 		protected override void OnPreRender(EventArgs e)
 		{
+			base.OnPreRender(e);
 			// Register only ValidateControls
 			if (!this.Page.ClientScript.IsClientScriptBlockRegistered("ValidateControl"))
 				this.Page.ClientScript.RegisterClientScriptBlock(typeof(System.Web.UI.Page), "ValidateControl", "function ValidateText(ct1){var x=document.getElementById(ct1).value;var y=document.getElementById(ct1).value.length; if(x==\"\")alert('The field cannot be empty.Please enter a valid text');} ",true);
@@ -142,13 +143,13 @@ namespace OBDAVIO.MSFramework.Util.UIUtilities
 			{
 				if(Mandatory)
 				{
-					this.Attributes.Add("OnBlur", "ValidateText('" + this.ID + "')");
+					this.Attributes.Add("OnBlur", "ValidateText('" + this.ClientID + "')");
 				}
 				this.Attributes.Add("onkeypress","return isNumberKey(event)");
 				// Copy and paste are blocked, so the key filter cannot be bypassed by pasting.
 				this.Attributes.Add("oncopy","return false");
 				this.Attributes.Add("onpaste","return false");
-				this.Attributes.Add("onChange","Setting_Dirty('" + this.ID + "')");	
+				this.Attributes.Add("onChange","Setting_Dirty('" + this.ClientID + "')");	
 				base.Render(writer);
 			}
 		}
@@ -177,8 +178,7 @@ namespace OBDAVIO.MSFramework.Util.UIUtilities
 				j++;
 			}
 			
-			// When every character is rejected, Text becomes empty rather than null, so "[ID]" is
-			// not shown.
+			// When every character is rejected, Text becomes empty.
 			Text= flag;
 
 		}
