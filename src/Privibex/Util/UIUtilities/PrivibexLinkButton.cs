@@ -84,10 +84,10 @@ namespace Privibex.Util.UIUtilities
             {
                 if (ViewState["Width"] != null)
                 {
-                    Unit u = (Unit)ViewState["Width"];
+                    Unit width = (Unit)ViewState["Width"];
                     // A stored width of 0 is treated as unset and falls back to the field value,
                     // so Width cannot be set to zero.
-                    return (u == 0 ? _Width : u);
+                    return (width == 0 ? _Width : width);
                 }
                 else
                     return _Width;

@@ -148,10 +148,10 @@ namespace Privibex.Util.UIUtilities
             string stylepath = ResolveUrl(StylesheetName);
 
             //link all the stylesheets
-            string mktextml = "<link rel=\"stylesheet\" type=\"text/css\" href=\"" + stylepath + "\">";
+            string html = "<link rel=\"stylesheet\" type=\"text/css\" href=\"" + stylepath + "\">";
             // The stylesheet link and script tag are written before the transformed menu so the
             // styles and functions exist when the menu markup is parsed.
-            mktextml = mktextml + "<script language=\"javascript\" src=\"" + jspath + "\"></script> ";
+            html = html + "<script language=\"javascript\" src=\"" + jspath + "\"></script> ";
 
             //generate the user control
             XslTransform xslt = new XslTransform();
@@ -167,11 +167,11 @@ namespace Privibex.Util.UIUtilities
             // The transform writes into the StringBuilder through the StringWriter, and its text
             // is appended after the link and script tags.
             xslt.Transform(xpathDoc, null, sw, null);
-            mktextml = mktextml + sb.ToString();
+            html = html + sb.ToString();
 
             
             //paint the html on the page
-            output.Write(mktextml);
+            output.Write(html);
 
         }
     }

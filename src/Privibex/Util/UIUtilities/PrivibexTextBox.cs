@@ -219,7 +219,7 @@ namespace Privibex.Util.UIUtilities
             // except 96 ('`'), 97–125 are kept, and 32, 8 and 13 are kept. Everything else is
             // dropped, for example "a<b>" becomes "ab".
             string tempText = Text;
-            string teststring = string.Empty;
+            string validText = string.Empty;
             int ch = 0;
 
             for (int i = 0; i < (tempText).Length; i++)
@@ -227,11 +227,11 @@ namespace Privibex.Util.UIUtilities
                 ch = System.Convert.ToInt32(tempText[i]);
                 if ((ch >= 34 && ch <= 42) || (ch > 62 && ch < 96) || (ch >= 44 && ch <= 59) || (ch > 96 && ch < 125) ||  (ch == 95)
                     || (ch == 8) || (ch == 32) || (ch == 13) || (ch == 125))
-                    teststring += tempText[i].ToString();
+                    validText += tempText[i].ToString();
             }            
             // Writing the result back stores it in ViewState, so the filtered text persists after
             // render.
-            Text = teststring;
+            Text = validText;
         }
 
     }

@@ -78,9 +78,9 @@ namespace BRASAFEN.GADN.Util.UIUtilities
 		{
 			get
 			{
-				object key = ViewState["Text"] ;
+				object text = ViewState["Text"] ;
 				// With no Text set, the value is the control ID in brackets, e.g. "[grid1]".
-				return((key == null) ? "[" + this.ID + "]" : (string)key ) ;
+				return((text == null) ? "[" + this.ID + "]" : (string)text ) ;
 			}
 
 			set

@@ -73,10 +73,10 @@ namespace BRASAFEN.GADN.Util.UIUtilities
 			{
 				if(ViewState["Width"] != null)
 				{
-					Unit s = (Unit)ViewState["Width"] ; 
+					Unit width = (Unit)ViewState["Width"] ; 
 					// A stored width of zero counts as unset and falls back to the field, which
 					// starts at 100.
-					return((s == (Unit)0) ? _Width : s) ;
+					return((width == (Unit)0) ? _Width : width) ;
 				}
 				else
 					return _Width ;
@@ -221,13 +221,13 @@ namespace BRASAFEN.GADN.Util.UIUtilities
 
 			// The style is built during OnInit, so only property values that are set by then, such
 			// as those in markup, take effect.
-			string Style = 
+			string style = 
 				"background-image:url('" + MouseOutImage + "'); " +
 				"text-align:" + TextHorizontalAlign + "; " ;
 
 			// Setting line-height to the full height centres one line of text vertically.
 			if(TextVerticalAlign == VerticalAlign.Middle)
-				Style = Style + "line-height:" + Height.ToString() + "; " ; 
+				style = style + "line-height:" + Height.ToString() + "; " ; 
 
 			string sWindowEvent = "" ; 
 
@@ -239,7 +239,7 @@ namespace BRASAFEN.GADN.Util.UIUtilities
 
 			_linkButton = new LinkButton() ; 
 			_linkButton.ID = ID ; 
-			_linkButton.Attributes.Add("style" ,  Style)  ; 
+			_linkButton.Attributes.Add("style" ,  style)  ; 
 			// The hover scripts set the background of the element that raised the event.
 			_linkButton.Attributes.Add("onmouseover" , "this.style.backgroundImage = 'url(" + MouseOverImage + ")';") ; 
 			_linkButton.Attributes.Add("onmouseout" , "this.style.backgroundImage = 'url(" + MouseOutImage + ")';") ; 

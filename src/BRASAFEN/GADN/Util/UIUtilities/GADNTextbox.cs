@@ -175,23 +175,23 @@ namespace BRASAFEN.GADN.Util.UIUtilities
         protected void checkValidText()
         {
             string textString = this.Text;
-            string textString1 = String.Empty;
+            string validText = String.Empty;
 
-            int d;
+            int charCode;
             int i=0;
             foreach(char c in textString)
             {
                 // The index moves in step with the foreach, so textString[i] is always the same
                 // character as c.
-                d=Convert.ToInt32(textString[i]);
-                bool bol = ((d >= 34 && d <= 42) || (d > 62 && d < 96) || (d >= 44 && d <= 59) || (d > 96 && d < 125) || (d == 95) || (d == 8) || (d == 32) || (d == 13) || (d == 125));
+                charCode=Convert.ToInt32(textString[i]);
+                bool bol = ((charCode >= 34 && charCode <= 42) || (charCode > 62 && charCode < 96) || (charCode >= 44 && charCode <= 59) || (charCode > 96 && charCode < 125) || (charCode == 95) || (charCode == 8) || (charCode == 32) || (charCode == 13) || (charCode == 125));
                 if (bol)
                 {
-                    textString1 += textString[i].ToString();
+                    validText += textString[i].ToString();
                 }
                 i++;
             }
-            this.Text = textString1;
+            this.Text = validText;
         }
     }
 

@@ -64,9 +64,9 @@ namespace OBDAVIO.MSFramework.Util.UIUtilities
 			{
 				if(ViewState["Width"] != null)
 				{
-					Unit Width = (Unit) ViewState["Width"];
+					Unit width = (Unit) ViewState["Width"];
 					// A stored width of zero falls back to the field default of 100.
-					return (Width == (Unit)0 ? _Width : Width);
+					return (width == (Unit)0 ? _Width : width);
 				}
 				else
 					return (_Width);
@@ -231,12 +231,12 @@ namespace OBDAVIO.MSFramework.Util.UIUtilities
 		{			
 			// The style is built from property values as they stand at Init, so changes made after
 			// Init do not reach the child button.
-			String str = "background-image:url('" + MouseOutImage + "'); text-align:"+TextHorizontalAlign+"; ";
+			String style = "background-image:url('" + MouseOutImage + "'); text-align:"+TextHorizontalAlign+"; ";
 
 			// With middle vertical alignment, the line height is set to the control height to
 			// centre one line of text.
 			if(TextVerticalAlign== VerticalAlign.Middle) 
-				str += "line-height:" + Height.ToString() + "; ";
+				style += "line-height:" + Height.ToString() + "; ";
 				
 			String newWindow = "";
 			
@@ -250,7 +250,7 @@ namespace OBDAVIO.MSFramework.Util.UIUtilities
 			// The child takes the outer control's ID inside its naming container; the mouse
 			// handlers set the background of the element that raised the event.
 			_linkButton.ID = this.ID;
-			_linkButton.Attributes.Add("style", str);
+			_linkButton.Attributes.Add("style", style);
 			_linkButton.Attributes.Add("onmouseover","this.style.backgroundImage = 'url(" + MouseOverImage + ")';");
 			_linkButton.Attributes.Add("onmouseout","this.style.backgroundImage = 'url(" + MouseOutImage + ")';");  
 			_linkButton.Attributes.Add("onclick", newWindow);

@@ -160,26 +160,26 @@ namespace OBDAVIO.MSFramework.Util.UIUtilities
 		}
 		protected void checkValidText()
 		{
-			string t = Text;
-			string flag = string.Empty;
-			int i;
+			string text = Text;
+			string validText = string.Empty;
+			int charCode;
 			int j=0;
-			CharEnumerator ce=t.GetEnumerator();
+			CharEnumerator ce=text.GetEnumerator();
 			while(ce.MoveNext())
 			{
 				// Index j walks along with the enumerator, and the enumerator itself is used only
 				// to count.
-				i=Convert.ToInt32(t[j]);
-				if ((i >= 34 && i <= 42) || (i > 62 && i < 96) || (i >= 44 && i <= 59) || (i > 96 && i < 125) || (i == 95) || (i == 8) || (i == 32) || (i == 13) || (i == 125))
+				charCode=Convert.ToInt32(text[j]);
+				if ((charCode >= 34 && charCode <= 42) || (charCode > 62 && charCode < 96) || (charCode >= 44 && charCode <= 59) || (charCode > 96 && charCode < 125) || (charCode == 95) || (charCode == 8) || (charCode == 32) || (charCode == 13) || (charCode == 125))
 					
 				{
-				flag = flag +t[j];
+				validText = validText +text[j];
 				}
 				j++;
 			}
 			
 			// When every character is rejected, Text becomes empty.
-			Text= flag;
+			Text= validText;
 
 		}
 	}
