@@ -188,8 +188,7 @@ namespace Privibex.Util.UIUtilities
         /// </summary>
         public override String GetDesignTimeHtml()
         {
-            String strDesignTimeHtml = "<div id='div1' style='align: center; COLOR:Blue; valign: middle; background-color:FFCC66;border-width:2px;' >Menu Table Here</div>";
-            return strDesignTimeHtml;
+            return "<div id='div1' style='align: center; COLOR:Blue; valign: middle; background-color:FFCC66;border-width:2px;' >Menu Table Here</div>";
         }
         public override void Initialize(System.ComponentModel.IComponent component)
         {

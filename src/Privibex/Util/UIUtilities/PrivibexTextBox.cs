@@ -222,7 +222,7 @@ namespace Privibex.Util.UIUtilities
             string validText = string.Empty;
             int ch = 0;
 
-            for (int i = 0; i < (tempText).Length; i++)
+            for (int i = 0; i < tempText.Length; i++)
             {
                 ch = System.Convert.ToInt32(tempText[i]);
                 if ((ch >= 34 && ch <= 42) || (ch > 62 && ch < 96) || (ch >= 44 && ch <= 59) || (ch > 96 && ch < 125) ||  (ch == 95)

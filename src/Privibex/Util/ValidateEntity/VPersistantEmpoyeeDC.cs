@@ -9,7 +9,7 @@ namespace Privibex.Util.ValidateEntity
     /// Typed over the BaseDC contract, so any data contract can be passed in, not only employee
     /// records.
     /// </summary>
-    public class VPersistantEmpoyeeDC : IValidator<BRASAFEN.GADN.Service.DataContracts.BaseDC>
+    public class VPersistantEmpoyeeDC : IValidator<BaseDC>
     {
 
         #region IValidator<BaseDC> Members
@@ -17,12 +17,12 @@ namespace Privibex.Util.ValidateEntity
         /// <summary>
         /// Derived entirely from BrokenRules, so rules added there also change this result.
         /// </summary>
-        public bool IsValid(BRASAFEN.GADN.Service.DataContracts.BaseDC entity)
+        public bool IsValid(BaseDC entity)
         {
             return BrokenRules(entity).Count() == 0;
         }
 
-        public IEnumerable<string> BrokenRules(BRASAFEN.GADN.Service.DataContracts.BaseDC entity)
+        public IEnumerable<string> BrokenRules(BaseDC entity)
         {
             return Enumerable.Empty<string>();
         }

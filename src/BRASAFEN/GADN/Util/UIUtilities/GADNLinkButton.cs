@@ -76,7 +76,7 @@ namespace BRASAFEN.GADN.Util.UIUtilities
 					Unit width = (Unit)ViewState["Width"] ; 
 					// A stored width of zero counts as unset and falls back to the field, which
 					// starts at 100.
-					return((width == (Unit)0) ? _Width : width) ;
+					return((width == 0) ? _Width : width) ;
 				}
 				else
 					return _Width ;

@@ -123,8 +123,7 @@ namespace BRASAFEN.GADN.Util.UIUtilities
 			string scriptfile = ResolveUrl(ScriptName);
 			string stylesheetfile = ResolveUrl(StylesheetName);
 
-			string newtext = "";
-			newtext="<link rel=\"stylesheet\" type=\"text/css\" href=\"" +stylesheetfile +  "\">";
+			string newtext="<link rel=\"stylesheet\" type=\"text/css\" href=\"" +stylesheetfile +  "\">";
 			newtext+="<script language=\"javascript\" src=\"" +scriptfile+"\"></script> ";
 
 			// The XSL file is loaded and transformed on every render. Nothing is cached.

@@ -129,10 +129,9 @@ namespace BRASAFEN.GADN.Util.UIUtilities
 		
 		protected override void Render(HtmlTextWriter writer)  
         {
-            bool flag = true;
             // Filtering runs before rendering, so both read-only and editable output show only
             // allowed characters.
-            checkValidText(); ;
+            checkValidText();
             if (ReadOnly == true)
             {
                 // Read-only mode writes the bare text with no input element, so the value is not
@@ -178,18 +177,13 @@ namespace BRASAFEN.GADN.Util.UIUtilities
             string validText = String.Empty;
 
             int charCode;
-            int i=0;
             foreach(char c in textString)
             {
-                // The index moves in step with the foreach, so textString[i] is always the same
-                // character as c.
-                charCode=Convert.ToInt32(textString[i]);
-                bool bol = ((charCode >= 34 && charCode <= 42) || (charCode > 62 && charCode < 96) || (charCode >= 44 && charCode <= 59) || (charCode > 96 && charCode < 125) || (charCode == 95) || (charCode == 8) || (charCode == 32) || (charCode == 13) || (charCode == 125));
-                if (bol)
+                charCode=Convert.ToInt32(c);
+                if ((charCode >= 34 && charCode <= 42) || (charCode > 62 && charCode < 96) || (charCode >= 44 && charCode <= 59) || (charCode > 96 && charCode < 125) || (charCode == 95) || (charCode == 8) || (charCode == 32) || (charCode == 13) || (charCode == 125))
                 {
-                    validText += textString[i].ToString();
+                    validText += c.ToString();
                 }
-                i++;
             }
             this.Text = validText;
         }

@@ -15,8 +15,8 @@ namespace OBDAVIO.MSFramework.Util.UIUtilities
 	ToolboxData("<{0}:TCSMSFrameworkLinkButton runat=server></{0}:TCSMSFrameworkLinkButton>")
 	]
 	public class TCSMSFrameworkLinkButton : WebControl, INamingContainer{
-		private Unit _Width = (Unit) 100;
-		private Unit _Height = (Unit) 20;
+		private Unit _Width = 100;
+		private Unit _Height = 20;
 		private Color _ForeColor = Color.Black;
 		private string _MouseOverImage,_MouseOutImage;
 		private HorizontalAlign _TextHorizontalAlign = HorizontalAlign.Left;
@@ -66,7 +66,7 @@ namespace OBDAVIO.MSFramework.Util.UIUtilities
 				{
 					Unit width = (Unit) ViewState["Width"];
 					// A stored width of zero falls back to the field default of 100.
-					return (width == (Unit)0 ? _Width : width);
+					return (width == 0 ? _Width : width);
 				}
 				else
 					return (_Width);

@@ -163,19 +163,15 @@ namespace OBDAVIO.MSFramework.Util.UIUtilities
 			string text = Text;
 			string validText = string.Empty;
 			int charCode;
-			int j=0;
 			CharEnumerator ce=text.GetEnumerator();
 			while(ce.MoveNext())
 			{
-				// Index j walks along with the enumerator, and the enumerator itself is used only
-				// to count.
-				charCode=Convert.ToInt32(text[j]);
+				charCode=Convert.ToInt32(ce.Current);
 				if ((charCode >= 34 && charCode <= 42) || (charCode > 62 && charCode < 96) || (charCode >= 44 && charCode <= 59) || (charCode > 96 && charCode < 125) || (charCode == 95) || (charCode == 8) || (charCode == 32) || (charCode == 13) || (charCode == 125))
 					
 				{
-				validText = validText +text[j];
+				validText = validText +ce.Current;
 				}
-				j++;
 			}
 			
 			// When every character is rejected, Text becomes empty.
