@@ -17,52 +17,52 @@ namespace BRASAFEN.GADN.Util.UIUtilities
 		#region UIPropertyHelperConstants
 
 		/// <summary>
-		/// Constant _G header background color key
+		/// Setting name of the grid header back color
 		/// </summary>
 		private const string _GRID_HEADER_BACK_COLOR_KEY = "GridHeaderBackColor" ;
 
 		/// <summary>
-		/// Constant _G R i d_ h e a d e r_ f o r e_ c o l o r_ key
+		/// Setting name of the grid header fore color
 		/// </summary>
 		private const string _GRID_HEADER_FORE_COLOR_KEY = "GridHeaderForeColor" ;
 
 		/// <summary>
-		/// Constant _G R i d_ h e a d e r_ b o r d e r_ c o l o r_ key
+		/// Setting name of the grid header border color
 		/// </summary>
 		private const string _GRID_HEADER_BORDER_COLOR_KEY = "GridHeaderBorderColor" ;
 
 		/// <summary>
-		/// Constant _G R i d_ i t e m_ b a c k_ c o l o r_ key
+		/// Setting name of the grid item back color
 		/// </summary>
 		private const string _GRID_ITEM_BACK_COLOR_KEY = "GridItemBackColor" ;
 
 		/// <summary>
-		/// Constant _G R i d_ i t e m_ f o r e_ c o l o r_ key
+		/// Setting name of the grid item fore color
 		/// </summary>
 		private const string _GRID_ITEM_FORE_COLOR_KEY = "GridItemForeColor" ;
 
 		/// <summary>
-		/// Constant _G R i d_ i t e m_ b o r d e r_ c o l o r_ key
+		/// Setting name of the grid item border color
 		/// </summary>
 		private const string _GRID_ITEM_BORDER_COLOR_KEY = "GridItemBorderColor" ;
 
 		/// <summary>
-		/// Constant _G R i d_ a l t r_ i t e m_ b a c k_ c o l o r_ key
+		/// Setting name of the grid alternating item back color
 		/// </summary>
 		private const string _GRID_ALTR_ITEM_BACK_COLOR_KEY = "GridAltrItemBackColor" ;
 
 		/// <summary>
-		/// Constant _G R i d_ a l t r_ i t e m_ f o r e_ c o l o r_ key
+		/// Setting name of the grid alternating item fore color
 		/// </summary>
 		private const string _GRID_ALTR_ITEM_FORE_COLOR_KEY = "GridAltrItemForeColor" ;
 
 		/// <summary>
-		/// Constant _G R i d_ a l t r_ i t e m_ b o r d e r_ c o l o r setting name
+		/// Setting name of the grid alternating item border color
 		/// </summary>
 		private const string _GRID_ALTR_ITEM_BORDER_COLOR_KEY = "GridAltrItemBorderColor" ;
 
 		/// <summary>
-		/// Constant _G R i d_ p a g e r_ b a c k_ c o l o r setting name
+		/// Setting name of the grid pager back color
 		/// </summary>
 		private const string _GRID_PAGER_BACK_COLOR_KEY = "GridPagerBackColor" ;
 
