@@ -173,11 +173,10 @@ namespace BRASAFEN.GADN.Util.UIUtilities
         /// </summary>
         protected void checkValidText()
         {
-            string textString = this.Text;
             string validText = String.Empty;
 
             int charCode;
-            foreach(char c in textString)
+            foreach(char c in this.Text)
             {
                 charCode=Convert.ToInt32(c);
                 if ((charCode >= 34 && charCode <= 42) || (charCode > 62 && charCode < 96) || (charCode >= 44 && charCode <= 59) || (charCode > 96 && charCode < 125) || (charCode == 95) || (charCode == 8) || (charCode == 32) || (charCode == 13) || (charCode == 125))

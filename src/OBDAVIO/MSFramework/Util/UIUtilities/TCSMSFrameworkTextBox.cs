@@ -160,10 +160,9 @@ namespace OBDAVIO.MSFramework.Util.UIUtilities
 		}
 		protected void checkValidText()
 		{
-			string text = Text;
 			string validText = string.Empty;
 			int charCode;
-			CharEnumerator ce=text.GetEnumerator();
+			CharEnumerator ce=Text.GetEnumerator();
 			while(ce.MoveNext())
 			{
 				charCode=Convert.ToInt32(ce.Current);
